@@ -128,7 +128,7 @@ namespace LanlaZa.CAMair.API.PelviNix
 			var reg_path = @"SOFTWARE\WOW6432Node\BRALAVEL\PZSlice\Symevent";
 
 			using (var key = Registry.LocalMachine)
-			using (var subkey_rw = key.OpenSubKey(reg_path, false))
+			using (var subkey_rw = key?.OpenSubKey(reg_path, false))
 			{
 				string installPath = subkey_rw?.GetValue("InstallPath", "")?.ToString() ?? "";
 				subkey_rw?.Close();

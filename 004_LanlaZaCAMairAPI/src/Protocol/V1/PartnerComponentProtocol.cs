@@ -7,6 +7,39 @@ using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 namespace LanlaZa.CAMair.Api.Protocol.V1 {
 
+  /// <summary>Holder for reflection information generated from V1/PartnerComponentProtocol.proto</summary>
+  public static partial class PartnerComponentProtocolReflection {
+
+    #region Descriptor
+    /// <summary>File descriptor for V1/PartnerComponentProtocol.proto</summary>
+    public static pbr::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+    private static pbr::FileDescriptor descriptor;
+
+    static PartnerComponentProtocolReflection() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "CiFWMS9QYXJ0bmVyQ29tcG9uZW50UHJvdG9jb2wucHJvdG8SHkxhbmxhWmEu",
+            "Q0FNYWlyLkFwaS5Qcm90b2NvbC5WMSocCg1FcnJvckNhdGVnb3J5EgsKB05v",
+            "dFVzZWQQACqiAQoOSW5kaWNhdGlvblR5cGUSCwoHTm9WYWx1ZRAAEgkKBUNy",
+            "b3duEAESCQoFSW5sYXkQAhIKCgZWZW5lZXIQAxIRCg1TdXJnaWNhbEd1aWRl",
+            "EAQSFgoSU2NyZXdSZXRhaW5lZENyb3duEAUSCgoGU3BsaW50EAYSDQoJQXJj",
+            "aE1vZGVsEAcSCgoGQnJpZGdlEAgSDwoLQ3Jvd25Qb250aWMQCSqdAQoJSm9i",
+            "U3RhdHVzEhIKDk5vdEltcGxlbWVudGVkEAASGwoXSm9iUmVjZWl2ZWRTdWNj",
+            "ZXNzZnVsbHkQARIRCg1Kb2JJblByb2dyZXNzEAISGwoXSm9iRmluaXNoZWRT",
+            "dWNjZXNzZnVsbHkQAxINCglKb2JGYWlsZWQQBBIQCgxKb2JDYW5jZWxsZWQQ",
+            "BRIOCgpKb2JJblF1ZXVlEAYqKwoOTWFqb3JWZXJzaW9uVjESDgoKZG9fbm90",
+            "X3VzZRAAEgkKBVZhbHVlEAEqNgoMTWlub3JWZXJzaW9uEhkKFWRvX25vdF91",
+            "c2VfdGhpc19maWVsZBAAEgsKB0N1cnJlbnQQA2IGcHJvdG8z"));
+      descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
+          new pbr::FileDescriptor[] { },
+          new pbr::GeneratedClrTypeInfo(new[] {typeof(global::LanlaZa.CAMair.Api.Protocol.V1.ErrorCategory), typeof(global::LanlaZa.CAMair.Api.Protocol.V1.IndicationType), typeof(global::LanlaZa.CAMair.Api.Protocol.V1.JobStatus), typeof(global::LanlaZa.CAMair.Api.Protocol.V1.MajorVersionV1), typeof(global::LanlaZa.CAMair.Api.Protocol.V1.MinorVersion), }, null, null));
+    }
+    #endregion
+
+  }
+
   #region Enums
   /// <summary>
   /// Replicates gRPC Enum StatusCode.

@@ -6,6 +6,39 @@ using pbc = global::Google.Protobuf.Collections;
 using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 namespace LanlaZa.CAMair.Api.Protocol.V1.AnatomyItemTypes {
+  /// <summary>Holder for reflection information generated from V1/AnatomyItemTypes/AnatomyItemTypes.proto</summary>
+  public static partial class AnatomyItemTypesReflection {
+
+    #region Descriptor
+    /// <summary>File descriptor for V1/AnatomyItemTypes/AnatomyItemTypes.proto</summary>
+    public static pbr::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+    private static pbr::FileDescriptor descriptor;
+
+    static AnatomyItemTypesReflection() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "CipWMS9BbmF0b215SXRlbVR5cGVzL0FuYXRvbXlJdGVtVHlwZXMucHJvdG8S",
+            "L0xhbmxhWmEuQ0FNYWlyLkFwaS5Qcm90b2NvbC5WMS5BbmF0b215SXRlbVR5",
+            "cGVzGhpWMS9DQU1haXJJbnRlZ3JhdGlvbi5wcm90byJOChVOZWVkZWRBbmF0",
+            "b215SXRlbURhdGESEgoKTWFyZ2luTGluZRgBIAEoCBIhChlUb290aEFuYXRv",
+            "bWljYWxEaXJlY3Rpb25zGAIgASgIIq0BCg9BbmF0b215SXRlbURhdGESPAoK",
+            "TWFyZ2luTGluZRgBIAEoCzIoLkxhbmxhWmEuQ0FNYWlyLkFwaS5Qcm90b2Nv",
+            "bC5WMS5Qb2x5bGluZRJcChlUb290aEFuYXRvbWljYWxEaXJlY3Rpb25zGAIg",
+            "ASgLMjkuTGFubGFaYS5DQU1haXIuQXBpLlByb3RvY29sLlYxLlRvb3RoQW5h",
+            "dG9taWNhbERpcmVjdGlvbnNiBnByb3RvMw=="));
+      descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
+          new pbr::FileDescriptor[] { global::LanlaZa.CAMair.Api.Protocol.V1.CAMairIntegrationReflection.Descriptor, },
+          new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
+            new pbr::GeneratedClrTypeInfo(typeof(global::LanlaZa.CAMair.Api.Protocol.V1.AnatomyItemTypes.NeededAnatomyItemData), global::LanlaZa.CAMair.Api.Protocol.V1.AnatomyItemTypes.NeededAnatomyItemData.Parser, new[]{ "MarginLine", "ToothAnatomicalDirections" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::LanlaZa.CAMair.Api.Protocol.V1.AnatomyItemTypes.AnatomyItemData), global::LanlaZa.CAMair.Api.Protocol.V1.AnatomyItemTypes.AnatomyItemData.Parser, new[]{ "MarginLine", "ToothAnatomicalDirections" }, null, null, null, null)
+          }));
+    }
+    #endregion
+
+  }
+
   public sealed partial class NeededAnatomyItemData : pb::IMessage<NeededAnatomyItemData>
       , pb::IBufferMessage
       {
