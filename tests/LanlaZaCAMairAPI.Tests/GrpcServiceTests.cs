@@ -106,20 +106,37 @@ namespace LanlaZaCAMairAPI.Tests
         }
 
         [Fact]
-        public async Task Discovery_AnswersARequestWithPortAndHostAndIgnoresAMalformedPacket()
+        public void Discovery_AnswersARequestWithPortAndHostAndIgnoresAMalformedPacket()
         {
             using var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+            udp.Client.ReceiveTimeout = 1000;
             var target = new IPEndPoint(IPAddress.Loopback, (int)NetworkDiscoveryPort.Value);
+            byte[] Ask(byte[] packet)
+            {
+                udp.Send(packet, packet.Length, target);
+                try
+                {
+                    var from = new IPEndPoint(IPAddress.Any, 0);
+                    return udp.Receive(ref from);
+                }
+                catch (SocketException)
+                {
+                    return null;
+                }
+            }
 
-            await udp.SendAsync(new byte[] { 0x0A, 0xFF }, 2, target);
-            var request = new ComponentDiscoveryRequest().ToByteArray();
-            await udp.SendAsync(request, request.Length, target);
-            var answer = ComponentDiscoveryResponse.Parser.ParseFrom((await udp.ReceiveAsync().WaitAsync(TimeSpan.FromSeconds(5))).Buffer);
+            // A server stopped by another test may hold the shared port for a moment: ask again
+            // until this one answers.
+            ComponentDiscoveryResponse answer = null;
+            for (int i = 0; i < 20 && answer?.Port != _server.Port; i++)
+            {
+                var bytes = Ask(new ComponentDiscoveryRequest().ToByteArray());
+                answer = bytes == null ? null : ComponentDiscoveryResponse.Parser.ParseFrom(bytes);
+            }
 
-            Assert.Equal(_server.Port, answer.Port);
+            Assert.Equal(_server.Port, answer?.Port);
             Assert.Equal(Dns.GetHostName(), answer.Host);
-            var extra = udp.ReceiveAsync();
-            Assert.NotSame(extra, await Task.WhenAny(extra, Task.Delay(1000)));
+            Assert.Null(Ask(new byte[] { 0x0A, 0xFF }));
         }
     }
 }

@@ -30,6 +30,14 @@ namespace LanlaZa.CAMair.API.PelviNix
         {
             string res = "";
 
+            // A server that already runs keeps running, and the caller gets its port, so Stop
+            // still reaches it.
+            if (cancellationTokenSource != null)
+            {
+                _serverPort = ServerPort;
+                return SuccessMsg;
+            }
+
             int port = FindAvailablePort(_serverPort);
             if (port == -1)
             {
