@@ -9,6 +9,7 @@ using System.Diagnostics;
 using System.Security;
 using OpenMesh.IO;
 using WPFUI;
+using static Class.WpfUiMessageEntry;
 
 internal partial class Module1
 {
