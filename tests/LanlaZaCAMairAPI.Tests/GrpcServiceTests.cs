@@ -46,29 +46,21 @@ namespace LanlaZaCAMairAPI.Tests
         [Fact]
         public async Task StartJob_SavesTheJsonAndOneRotatedStlPerKey()
         {
+            // Each item's one vertex lies along its mount direction.
+            static StartJobRequest Item(string key, double x, double z) => new StartJobRequest
+            {
+                Key = key,
+                JobData = new JobData
+                {
+                    JobDescription = new JobDescription { Indication = IndicationType.Crown },
+                    Material = new Material { Name = "Resin A" },
+                    MountDirection = new DirectionVector { X = 2 * x, Z = z },
+                    Mesh = ServerFixture.Triangle(x, 0, z)
+                }
+            };
             using var call = _client.StartJob();
-            await call.RequestStream.WriteAsync(new StartJobRequest
-            {
-                Key = "upper",
-                JobData = new JobData
-                {
-                    JobDescription = new JobDescription { Indication = IndicationType.Crown },
-                    Material = new Material { Name = "Resin A" },
-                    MountDirection = new DirectionVector { Z = 1 },
-                    Mesh = ServerFixture.Triangle(0, 0, 1)
-                }
-            });
-            await call.RequestStream.WriteAsync(new StartJobRequest
-            {
-                Key = "lower",
-                JobData = new JobData
-                {
-                    JobDescription = new JobDescription { Indication = IndicationType.Crown },
-                    Material = new Material { Name = "Resin A" },
-                    MountDirection = new DirectionVector { X = 2 },
-                    Mesh = ServerFixture.Triangle(1, 0, 0)
-                }
-            });
+            await call.RequestStream.WriteAsync(Item("upper", 0, 1));
+            await call.RequestStream.WriteAsync(Item("lower", 1, 0));
             await call.RequestStream.CompleteAsync();
             var responses = await ServerFixture.ReadAll(call.ResponseStream);
 
