@@ -3,11 +3,10 @@
 // each is an empty struct; a struct has a field only where Module1 or a job reads it.
 using System.Runtime.InteropServices;
 
-/// <summary>A handle record: the 8-byte slot that holds a GC handle.</summary>
+// Handle records: the 8-byte slot that holds a GC handle.
 internal struct DlgBuildAboutHandle { internal long Slot; }
 internal struct DlgBuildBaseHandle { internal long Slot; }
 internal struct DlgMakeEmodelHandle { internal long Slot; }
-internal struct Handle { internal long Slot; }
 internal struct LoadLanguageHandle { internal long Slot; }
 internal struct MessageBoxHandle { internal long Slot; }
 internal struct OpaqueRecord02 { internal long Slot; }
@@ -127,6 +126,7 @@ internal struct DeleteBrand { }
 internal struct DeleteMachine { }
 internal struct ExposureConfig { }
 internal struct HBRUSH__ { }
+internal struct Handle { }
 internal struct HoleCylinderInfo { }
 internal struct LicLoadDlg { }
 internal unsafe struct MCD_CSTR { internal char* Chars; }
