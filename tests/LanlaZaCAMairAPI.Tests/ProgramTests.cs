@@ -1,13 +1,16 @@
 using System;
+using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Grpc.Core;
+using LanlaZa.CAMair.Api.Protocol.V1;
 using LanlaZa.CAMair.API.PelviNix;
 using Xunit;
 
 namespace LanlaZaCAMairAPI.Tests
 {
-    /// <summary>Program as the tray app's MainWindow calls it.</summary>
+    /// <summary>Program as a user starts it and as the tray app's MainWindow calls it.</summary>
     public class ProgramTests
     {
         private readonly Program _program = new Program();
@@ -73,6 +76,31 @@ namespace LanlaZaCAMairAPI.Tests
             Thread.Sleep(500);
             Assert.False(Answers(first));
             Assert.False(Answers(second));
+        }
+
+        [Fact]
+        public void Main_WithThePortOption_AnswersConnectOnThatPort()
+        {
+            int port = ServerFixture.FreePort();
+            var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+            {
+                ArgumentList = { typeof(Program).Assembly.Location, "--Port", port.ToString() }
+            };
+            using var service = Process.Start(start)!;
+            var channel = new Channel("127.0.0.1", port, ChannelCredentials.Insecure);
+            try
+            {
+                channel.ConnectAsync(DateTime.UtcNow.AddSeconds(30)).Wait();
+                var response = new CAMairIntegration.CAMairIntegrationClient(channel).Connect(new ConnectRequest());
+
+                Assert.Equal(3, response.ServerProtocolVersion);
+            }
+            finally
+            {
+                channel.ShutdownAsync().Wait();
+                Process.GetProcessById(service.Id).Kill();
+                service.WaitForExit();
+            }
         }
     }
 }

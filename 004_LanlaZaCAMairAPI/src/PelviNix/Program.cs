@@ -1,4 +1,5 @@
 using System.Net.NetworkInformation;
+using CommandLine;
 using System.Threading;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -15,9 +16,8 @@ namespace LanlaZa.CAMair.API.PelviNix
     {
         public static void Main(string[] args)
         {
-            // Running as a service always uses the fixed port 30051, while Start2 searches for a
-            // free one.
-            CreateWindowsService(args, 30051).Build().Run();
+            Parser.Default.ParseArguments<CommandLineOptions>(args)
+                .WithParsed(options => CreateWindowsService(args, options).Build().Run());
         }
 
         private static string SuccessMsg = "Server started successfully.";
