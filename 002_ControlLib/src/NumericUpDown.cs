@@ -231,6 +231,7 @@ namespace ControlLib
 
 			NumericUpDown control = (NumericUpDown)d;
 			control.CoerceValue(UnitProperty);
+			control.PART_TextBlock.Text = control.UnitStr;
 		}
 
 
@@ -261,6 +262,7 @@ namespace ControlLib
 
 			NumericUpDown control = (NumericUpDown)d;
 			control.CoerceValue(StrFormatProperty);
+			control.PART_TextBox.Text = control.Value.ToString(control.StrFormat, System.Globalization.CultureInfo.CurrentCulture);
 		}
 
 
@@ -469,8 +471,13 @@ namespace ControlLib
 		/// </summary>
 		private void buttonDown_Click(object sender, RoutedEventArgs e)
 		{
-			// The difference is clamped at Minimum by coercion, then rounded like the up step.
+			// The difference is clamped at Minimum by coercion, and at zero when ValueUnsigned, then
+			// rounded like the up step.
 			Value -= SmallChange;
+			if (ValueUnsigned && Value < 0)
+			{
+				Value = 0;
+			}
 			Value = Math.Round(Value, 2, MidpointRounding.AwayFromZero);
 
 		}
@@ -482,8 +489,8 @@ namespace ControlLib
 
 		/// <summary>
 		/// Lets through only the listed keys: digits on both rows, the keypad digits, the minus
-		/// key, the period and comma keys, and the editing and arrow keys. Marking a key handled in
-		/// the preview stage stops it from reaching the TextBox.
+		/// key, the period and comma keys, the editing and arrow keys, Home and End, and Tab to move
+		/// focus. Marking a key handled in the preview stage stops it from reaching the TextBox.
 		/// </summary>
 		private void CheckNonNumberChar(KeyEventArgs e, bool unsigned)
 		{
@@ -494,6 +501,8 @@ namespace ControlLib
 									|| (keyEvent.Key == Key.Left))
 									|| (keyEvent.Key == Key.Right))
 									|| (keyEvent.Key == Key.Delete)
+									|| (keyEvent.Key == Key.Tab)
+									|| ((keyEvent.Key == Key.Home) || (keyEvent.Key == Key.End) || (keyEvent.Key == Key.Up) || (keyEvent.Key == Key.Down))
 									|| ((keyEvent.Key == Key.OemMinus) || (keyEvent.Key == Key.Subtract))
 									|| ((keyEvent.Key == Key.OemPeriod) || (keyEvent.Key == Key.Decimal) || (keyEvent.Key == Key.OemComma))
 									|| (keyEvent.Key >= Key.NumPad0 && keyEvent.Key <= Key.NumPad9)
