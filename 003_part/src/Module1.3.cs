@@ -537,11 +537,18 @@ internal partial class Module1
         hbn(frame, 0u);
     }
 
+    // The main frame's control background brush, made on the first colour request.
+    private static unsafe HBRUSH__* mainFrameBrush;
+
     internal static unsafe HBRUSH__* OnCtlColorMainFrame(CMainFrame* frame, CDC* pDC, CWnd* pWnd, uint nCtlColor)
     {
         itm((CWnd*)frame, pDC, pWnd, nCtlColor);
-        // A new brush is created on every call and returned to the caller.
-        return CreateSolidBrush(0x474747u);
+        // One brush serves every request, so repaints create no new GDI objects.
+        if (mainFrameBrush == null)
+        {
+            mainFrameBrush = CreateSolidBrush(0x474747u);
+        }
+        return mainFrameBrush;
     }
 
     internal static unsafe int OnPreTranslateMainFrame(CMainFrame* frame, tagMSG* pMsg)

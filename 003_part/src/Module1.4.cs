@@ -384,14 +384,12 @@ internal partial class Module1
 
     internal static void OnDlgBool_Equal()
     {
-        // Sends 4, the same code as OnDlgBool_ObjC, so the handler cannot tell these two actions
-        // apart.
-        MSG_WpfUI_DlgBool((ulong)0, (long)4);
+        MSG_WpfUI_DlgBool((ulong)0, (long)5);
      }
 
     internal static void OnDlgBool_Close()
     {
-        // Boolean dialog codes 5 and 6 are not sent by any handler here.
+        // Boolean dialog code 6 is not sent by any handler here.
         MSG_WpfUI_DlgBool((ulong)0, (long)7);
      }
 

@@ -46,6 +46,11 @@ namespace Part003.Tests
             Assert.Equal(10ul, SidewaresPalmo.MSG_WpfUI_DlgSize);
             Module1.OnDlgForm1Size_Fit();
             Assert.Equal(11ul, SidewaresPalmo.MSG_WpfUI_DlgSize);
+
+            Module1.OnDlgBool_ObjC();
+            ulong objC = SidewaresPalmo.MSG_WpfUI_DlgBool;
+            Module1.OnDlgBool_Equal();
+            Assert.NotEqual(objC, SidewaresPalmo.MSG_WpfUI_DlgBool);
         }
 
         [Fact]
