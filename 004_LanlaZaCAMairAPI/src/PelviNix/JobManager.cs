@@ -158,6 +158,12 @@ namespace LanlaZa.CAMair.API.PelviNix
 				};
 				_log.Invoke(cmd);
 				proc.Start();
+				// The slicer's output is read and dropped, so full pipes never block it, and the
+				// process and its pipes are released when it exits.
+				proc.BeginOutputReadLine();
+				proc.BeginErrorReadLine();
+				proc.Exited += (sender, e) => proc.Dispose();
+				proc.EnableRaisingEvents = true;
 			}
 		}
 

@@ -35,7 +35,16 @@ namespace LanlaZa.CAMair.API.PelviNix
 
             while (!cancellationToken.IsCancellationRequested)
             {
-                await StartReceivingMessages(udpClient, grpcCommunicationPort, cancellationToken);
+                // A socket error ends only this pass, so discovery goes on answering.
+                try
+                {
+                    await StartReceivingMessages(udpClient, grpcCommunicationPort, cancellationToken);
+                }
+                catch (SocketException ex)
+                {
+                    _logger.LogWarning("UDP socket error:");
+                    _logger.LogWarning(ex.ToString());
+                }
             }
 
             // Reached only after cancellation ends the loop.
@@ -50,9 +59,11 @@ namespace LanlaZa.CAMair.API.PelviNix
             }
 
             Task<UdpReceiveResult> receivingTask = udpClient.ReceiveAsync();
-            // ReceiveAsync takes no token, so an infinite delay bound to the token is raced
-            // against it; the delay only finishes when cancellation is requested.
-            var isCancelled = (await Task.WhenAny(receivingTask, Task.Delay(Timeout.Infinite, cancellationToken))) != receivingTask;
+            // ReceiveAsync takes no token, so an infinite delay is raced against it. Its token
+            // source is linked to the token for this pass only: the delay finishes when
+            // cancellation is requested, and is released from the token when the pass returns.
+            using var passCancellation = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
+            var isCancelled = (await Task.WhenAny(receivingTask, Task.Delay(Timeout.Infinite, passCancellation.Token))) != receivingTask;
             if (isCancelled)
             {
                 return;

@@ -51,10 +51,16 @@ namespace LanlaZa.CAMair.API.PelviNix
             cancellationTokenSource = new CancellationTokenSource();
             try
             {
-                // Task.Run returns before the host is built, so the success message only means the
-                // task was scheduled. Errors raised while building or running the host end up in
-                // serverTask and not in this catch.
+                // Task.Run returns before the host is built, so Start waits until the server
+                // listens on its port. A host that ends first failed to build or to bind it.
                 serverTask = Task.Run(() => CreateWindowsService(args, port).Build().RunAsync(cancellationTokenSource.Token));
+                SpinWait.SpinUntil(() => serverTask.IsCompleted || !IsPortAvailable(port), TimeSpan.FromSeconds(10));
+                if (serverTask.IsCompleted)
+                {
+                    cancellationTokenSource.Dispose();
+                    cancellationTokenSource = null;
+                    return "Failed to start server";
+                }
                 res = SuccessMsg;
                 ServerPort = port;
                 
