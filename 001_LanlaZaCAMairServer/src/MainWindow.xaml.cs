@@ -188,10 +188,9 @@ namespace LanlaZa.CAMair.Server
             //Instance
             var started = program.Start(ref port, ref modelFileName);
 
-            // The buttons are switched even when Start fails, so Start stays disabled and the
-            // Title shows " Stop" until Stop is pressed.
-            btnStart.IsEnabled = false;
-            btnStop.IsEnabled = true;
+            // A failed start leaves Start enabled, so the user can try again.
+            btnStart.IsEnabled = !started;
+            btnStop.IsEnabled = started;
 
             if (started)
             {
