@@ -29,7 +29,7 @@ namespace LanlaZa.CAMair.API.PelviNix
         {
             var options = new []
             {
-                new ChannelOption(ChannelOptions.MaxReceiveMessageLength, 78643200)
+                new ChannelOption(ChannelOptions.MaxReceiveMessageLength, ServiceConstants.MaxMessageLength)
             };
 
             var server = new Server(options)

@@ -71,7 +71,6 @@ namespace LanlaZa.CAMair.API.PelviNix
 			foreach ((var key, var data) in items)
 			{
 				var jobId = Guid.NewGuid().ToString();
-				var jobdat = data;
 				var dataPath = Path.Combine(JobDataPath, jobId);
 
 				if (JobPath == "")
@@ -79,12 +78,12 @@ namespace LanlaZa.CAMair.API.PelviNix
 					JobPath = dataPath;
 
 					Directory.CreateDirectory(JobPath);
-					File.WriteAllText(Path.Combine(JobPath, "JobDescription.json"), jobdat.JobDescription.ToString());
-					File.WriteAllText(Path.Combine(JobPath, "Material.json"), jobdat.Material.ToString());
+					File.WriteAllText(Path.Combine(JobPath, "JobDescription.json"), data.JobDescription.ToString());
+					File.WriteAllText(Path.Combine(JobPath, "Material.json"), data.Material.ToString());
 				}
 
-				var rotationMat = TransformationMatrix.BuildRotationToReorientDirection(new Vector3(jobdat.MountDirection), new Vector3(0, 0, -1));
-				var rotated = rotationMat.Transform(jobdat.Mesh);
+				var rotationMat = TransformationMatrix.BuildRotationToReorientDirection(new Vector3(data.MountDirection), new Vector3(0, 0, -1));
+				var rotated = rotationMat.Transform(data.Mesh);
 
 				var stlRotatedPath = "Mesh-rotated_" + i + ".stl";
 				FileUtils.SaveStl(rotated, Path.Combine(JobPath, stlRotatedPath));
@@ -128,10 +127,10 @@ namespace LanlaZa.CAMair.API.PelviNix
 			var reg_path = @"SOFTWARE\WOW6432Node\BRALAVEL\PZSlice\Symevent";
 
 			using (var key = Registry.LocalMachine)
-			using (var subkey_rw = key?.OpenSubKey(reg_path, false))
+			using (var subkey = key?.OpenSubKey(reg_path, false))
 			{
-				string installPath = subkey_rw?.GetValue("InstallPath", "")?.ToString() ?? "";
-				subkey_rw?.Close();
+				string installPath = subkey?.GetValue("InstallPath", "")?.ToString() ?? "";
+				subkey?.Close();
 				
 				string exePath = Path.Combine(installPath, "Bin", "Qualavik DS Slicer.exe");
 				

@@ -149,7 +149,7 @@ namespace LanlaZa.CAMair.API.PelviNix
         }
 
 
-        private static IHostBuilder CreateWindowsService(string[] args, int ports)
+        private static IHostBuilder CreateWindowsService(string[] args, int port)
         {
             return Host.CreateDefaultBuilder(args)
                 .ConfigureAppConfiguration(a =>
@@ -160,7 +160,7 @@ namespace LanlaZa.CAMair.API.PelviNix
                 {
                     // A factory is used so the chosen port reaches the worker, which the container
                     // could not supply.
-                    services.AddHostedService(serviceProvider => new GrpcServiceWorker(serviceProvider.GetService<ILogger<GrpcServiceWorker>>(), ports));
+                    services.AddHostedService(serviceProvider => new GrpcServiceWorker(serviceProvider.GetService<ILogger<GrpcServiceWorker>>(), port));
                     services.Configure<EventLogSettings>(logConfig =>
                     {
                         logConfig.LogName = ServiceConstants.ServiceLogName;
