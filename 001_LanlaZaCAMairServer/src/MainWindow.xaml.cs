@@ -56,11 +56,9 @@ namespace LanlaZa.CAMair.Server
 
         private int GetPort()
         {
-            string filePath = portFileName;
-
-            if (File.Exists(filePath))
+            if (File.Exists(portFileName))
             {
-                using (StreamReader sr = new StreamReader(filePath))
+                using (StreamReader sr = new StreamReader(portFileName))
                 {
                     string line = sr.ReadLine();
 
@@ -183,10 +181,10 @@ namespace LanlaZa.CAMair.Server
 
         private void ServerStart(ref int port)
         {
-            string modelFileName = "";
+            string message = "";
 
             //Instance
-            var started = program.Start(ref port, ref modelFileName);
+            var started = program.Start(ref port, ref message);
 
             // A failed start leaves Start enabled, so the user can try again.
             btnStart.IsEnabled = !started;
