@@ -494,24 +494,22 @@ namespace ControlLib
 		/// </summary>
 		private void CheckNonNumberChar(KeyEventArgs e, bool unsigned)
 		{
-			KeyEventArgs keyEvent = (KeyEventArgs)e;
-
-			if (((((keyEvent.Key == Key.Return)
-									|| (keyEvent.Key == Key.Back))
-									|| (keyEvent.Key == Key.Left))
-									|| (keyEvent.Key == Key.Right))
-									|| (keyEvent.Key == Key.Delete)
-									|| (keyEvent.Key == Key.Tab)
-									|| ((keyEvent.Key == Key.Home) || (keyEvent.Key == Key.End) || (keyEvent.Key == Key.Up) || (keyEvent.Key == Key.Down))
-									|| ((keyEvent.Key == Key.OemMinus) || (keyEvent.Key == Key.Subtract))
-									|| ((keyEvent.Key == Key.OemPeriod) || (keyEvent.Key == Key.Decimal) || (keyEvent.Key == Key.OemComma))
-									|| (keyEvent.Key >= Key.NumPad0 && keyEvent.Key <= Key.NumPad9)
-									|| (keyEvent.Key >= Key.D0 && keyEvent.Key <= Key.D9)
+			if (((((e.Key == Key.Return)
+									|| (e.Key == Key.Back))
+									|| (e.Key == Key.Left))
+									|| (e.Key == Key.Right))
+									|| (e.Key == Key.Delete)
+									|| (e.Key == Key.Tab)
+									|| ((e.Key == Key.Home) || (e.Key == Key.End) || (e.Key == Key.Up) || (e.Key == Key.Down))
+									|| ((e.Key == Key.OemMinus) || (e.Key == Key.Subtract))
+									|| ((e.Key == Key.OemPeriod) || (e.Key == Key.Decimal) || (e.Key == Key.OemComma))
+									|| (e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9)
+									|| (e.Key >= Key.D0 && e.Key <= Key.D9)
 									)
 			{
 				// When ValueUnsigned is true, the minus key is blocked even though it is in the
 				// allowed list.
-				if (unsigned && (keyEvent.Key == Key.OemMinus || keyEvent.Key == Key.Subtract))
+				if (unsigned && (e.Key == Key.OemMinus || e.Key == Key.Subtract))
 				{
 					e.Handled = true;
 				}
@@ -545,42 +543,42 @@ namespace ControlLib
 		/// </summary>
 		private void ParseTextBox()
 		{
-			CultureInfo t = System.Globalization.CultureInfo.CurrentCulture;
+			CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
 
 			if (PART_TextBox.Text.Contains("."))
 			{
-				t = System.Globalization.CultureInfo.InvariantCulture;
+				culture = System.Globalization.CultureInfo.InvariantCulture;
 
 			}
-			double temp = 0;
+			double number = 0;
 
 			// NumberStyles.Any accepts signs, group separators, currency symbols and exponents, so
 			// text such as "1e2" parses as 100.
-			if (!Double.TryParse(PART_TextBox.Text, System.Globalization.NumberStyles.Any, t, out temp))
+			if (!Double.TryParse(PART_TextBox.Text, System.Globalization.NumberStyles.Any, culture, out number))
 			{
 				PART_TextBox.Text = Value.ToString(StrFormat, System.Globalization.CultureInfo.CurrentCulture);
 				return;
 			}
 
-			else if (temp <= Maximum && temp >= Minimum)
+			else if (number <= Maximum && number >= Minimum)
 			{
 				// Rounds away from zero to two decimals before assigning, for example 2.345
 				// becomes 2.35.
-				temp = Math.Round(temp, 2, MidpointRounding.AwayFromZero);
-				Value = temp;
+				number = Math.Round(number, 2, MidpointRounding.AwayFromZero);
+				Value = number;
 				PART_TextBox.Text = Value.ToString(StrFormat, System.Globalization.CultureInfo.CurrentCulture);
 
 
 
 			}
-			else if (temp >= Maximum)
+			else if (number >= Maximum)
 			{
 				changeing = true;
 
 				Value = Maximum;
 				PART_TextBox.Text = Value.ToString(StrFormat, System.Globalization.CultureInfo.CurrentCulture);
 			}
-			else if (temp <= Minimum)
+			else if (number <= Minimum)
 			{
 				Value = Minimum;
 				PART_TextBox.Text = Value.ToString(StrFormat, System.Globalization.CultureInfo.CurrentCulture);
