@@ -152,7 +152,7 @@ internal unsafe partial class Module1
             {
                 // When fit throws, the raw block is handed back through FreeRawMemory so it does
                 // not leak, and the exception keeps propagating.
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&FreeRawMemory), (void*)memory);
+                ___CxxCallUnwindDelDtor(&FreeRawMemory, memory);
             }
         }
 
@@ -356,12 +356,12 @@ internal unsafe partial class Module1
         isf(model);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)model);
+            delete(model);
         }
 
         // Returns the same address whether or not it was freed. Once bit 0 was set, the memory
         // behind it must not be used again.
-        return (void*)model;
+        return model;
     }
 
     internal static unsafe long HandleDefaultCommand(CCCUOGLView* view, ulong wParam, long lParam)

@@ -21,12 +21,12 @@ internal partial class Module1
 
     internal static unsafe void FreeListHeadNode(StdOwnedQh* owner, std.qg* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe void FreeMapNode(std.qv* owner, std.qx* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe std.mm* SetContainerIteratorAz(std.mm* iterator, StdIteratorAz* _Parg, std._Container_base0* _Pvector)
@@ -37,17 +37,17 @@ internal partial class Module1
 
     internal static unsafe void FreeSetNodeRg(std.re* owner, std.rg* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe void FreeListNodeRj(StdOwnedQd* owner, std.rj* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe void FreeSetHeadNode(std.rh* owner, std.rj* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe std.md* SetSlicePointIterator(std.md* iterator, SlicePoint* _Parg, std._Container_base0* _Pvector)
@@ -828,7 +828,7 @@ internal partial class Module1
         HFONT__* font = CreateFontA(size, 0, 0, 0, 700, 0u, 0u, 0u, (uint)charset, 0u, 0u, 0u, 32u, face);
         // The new font is selected into the current OpenGL device context, and the font it
         // replaces is deleted.
-        DeleteObject(SelectObject(wglGetCurrentDC(), (void*)font));
+        DeleteObject(SelectObject(wglGetCurrentDC(), font));
     }
 
     internal static void ComputeWindowArea()

@@ -46,7 +46,7 @@ internal partial class Module1
     {
         // Registers the function at hsq to run at process exit; each RegisterAtExitCleanup method
         // adds one entry, so calling one twice registers its cleanup twice.
-        _atexit_m((delegate*<void>)(&hsq));
+        _atexit_m(&hsq);
     }
 
     internal static unsafe void InitDvdReader()
@@ -117,12 +117,12 @@ internal partial class Module1
 
     internal static unsafe void RegisterAtExitCleanup2()
     {
-        _atexit_m((delegate*<void>)(&huf));
+        _atexit_m(&huf);
     }
 
     internal static unsafe void RegisterAtExitCleanup3()
     {
-        _atexit_m((delegate*<void>)(&huz));
+        _atexit_m(&huz);
     }
 
     /// <summary>
@@ -151,7 +151,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterAtExitCleanup4()
     {
-        _atexit_m((delegate*<void>)(&hwv));
+        _atexit_m(&hwv);
     }
 
     [DebuggerStepThrough]
@@ -160,7 +160,7 @@ internal partial class Module1
     {
         // Allocates a normal handle with no target, so the slot is valid before SetHwndSource is
         // called; GetHwndSource on a fresh slot returns null.
-        IntPtr ptr = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = (long)ptr;
         return handle;
     }
@@ -189,7 +189,7 @@ internal partial class Module1
         GCHandle gcHandle = (GCHandle)ptr;
         // A normal handle keeps t alive for as long as the slot is not freed; setting a new target
         // drops the old one.
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return handle;
      }
 
@@ -205,7 +205,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterAtExitCleanup5()
     {
-        _atexit_m((delegate*<void>)(&hxd));
+        _atexit_m(&hxd);
     }
 
     internal static unsafe void InitEbzReader()
@@ -266,726 +266,726 @@ internal partial class Module1
     internal static void OnViewBar_ViewISO()
     {
         // View bar codes: 1 ISO, 2 top, 3 front, 4 type, 5 slider.
-        MSG_WpfUI_ViewBar((ulong)0, (long)1);
+        MSG_WpfUI_ViewBar(0, 1);
     }
 
     internal static void OnViewBar_ViewTOP()
     {
-        MSG_WpfUI_ViewBar((ulong)0, (long)2);
+        MSG_WpfUI_ViewBar(0, 2);
      }
 
     internal static void OnViewBar_ViewFRONT()
     {
-        MSG_WpfUI_ViewBar((ulong)0, (long)3);
+        MSG_WpfUI_ViewBar(0, 3);
     }
 
     internal static void OnViewBar_ViewTYPE()
     {
-        MSG_WpfUI_ViewBar((ulong)0, (long)4);
+        MSG_WpfUI_ViewBar(0, 4);
     }
 
     internal static void OnViewBar_ViewSlider()
     {
-        MSG_WpfUI_ViewBar((ulong)0, (long)5);
+        MSG_WpfUI_ViewBar(0, 5);
     }
 
     internal static void OnMainBar_Open()
     {
         // Main bar codes 1 to 6 are shared with the OnMainForm1Bar handlers of the same name, so
         // both routes reach the same action.
-        MSG_WpfUI_MainBar((ulong)0, (long)1);
+        MSG_WpfUI_MainBar(0, 1);
      }
 
     internal static void OnMainBar_Size()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)2);
+        MSG_WpfUI_MainBar(0, 2);
      }
 
     internal static void OnMainBar_Layout()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)3);
+        MSG_WpfUI_MainBar(0, 3);
      }
 
     internal static void OnMainBar_Support()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)4);
+        MSG_WpfUI_MainBar(0, 4);
      }
 
     internal static void OnMainBar_Orient()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)5);
+        MSG_WpfUI_MainBar(0, 5);
     }
 
     internal static void OnMainBar_Print()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)6);
+        MSG_WpfUI_MainBar(0, 6);
     }
 
     internal static void OnDlgSize_Chain()
     {
         // Size dialog codes skip 3 and 4; the value fields start at 5.
-        MSG_WpfUI_DlgSize((ulong)0, checked(1L));
+        MSG_WpfUI_DlgSize(0, 1);
     }
 
     internal static void OnDlgSize_Reset()
     {
-        MSG_WpfUI_DlgSize((ulong)0, (long)2);
+        MSG_WpfUI_DlgSize(0, 2);
      }
 
     internal static void OnDlgSize_ValChangeSX()
     {
-        MSG_WpfUI_DlgSize((ulong)0, (long)5);
+        MSG_WpfUI_DlgSize(0, 5);
      }
 
     internal static void OnDlgSize_ValChangeSY()
     {
-        MSG_WpfUI_DlgSize((ulong)0, (long)6);
+        MSG_WpfUI_DlgSize(0, 6);
      }
 
     internal static void OnDlgSize_ValChangeSZ()
     {
-        MSG_WpfUI_DlgSize((ulong)0, (long)7);
+        MSG_WpfUI_DlgSize(0, 7);
      }
 
     internal static void OnDlgSize_ValChangeX()
     {
-        MSG_WpfUI_DlgSize((ulong)0, (long)8);
+        MSG_WpfUI_DlgSize(0, 8);
      }
 
     internal static void OnDlgSize_ValChangeY()
     {
-        MSG_WpfUI_DlgSize((ulong)0, (long)9);
+        MSG_WpfUI_DlgSize(0, 9);
      }
 
     internal static void OnDlgSize_ValChangeZ()
     {
-        MSG_WpfUI_DlgSize((ulong)0, (long)10);
+        MSG_WpfUI_DlgSize(0, 10);
      }
 
     internal static void OnDlgBool_Method()
     {
-        MSG_WpfUI_DlgBool((ulong)0, checked(1L));
+        MSG_WpfUI_DlgBool(0, 1);
     }
 
     internal static void OnDlgBool_ObjA()
     {
-        MSG_WpfUI_DlgBool((ulong)0, (long)2);
+        MSG_WpfUI_DlgBool(0, 2);
      }
 
     internal static void OnDlgBool_ObjB()
     {
-        MSG_WpfUI_DlgBool((ulong)0, (long)3);
+        MSG_WpfUI_DlgBool(0, 3);
      }
 
     internal static void OnDlgBool_ObjC()
     {
-        MSG_WpfUI_DlgBool((ulong)0, (long)4);
+        MSG_WpfUI_DlgBool(0, 4);
      }
 
     internal static void OnDlgBool_Equal()
     {
-        MSG_WpfUI_DlgBool((ulong)0, (long)5);
+        MSG_WpfUI_DlgBool(0, 5);
      }
 
     internal static void OnDlgBool_Close()
     {
         // Boolean dialog code 6 is not sent by any handler here.
-        MSG_WpfUI_DlgBool((ulong)0, (long)7);
+        MSG_WpfUI_DlgBool(0, 7);
      }
 
     internal static void OnDlgBool_DelOriObj()
     {
-        MSG_WpfUI_DlgBool((ulong)0, (long)8);
+        MSG_WpfUI_DlgBool(0, 8);
      }
 
     internal static void OnDlgObjects_Type()
     {
-        MSG_WpfUI_DlgObjects((ulong)0, checked(1L));
+        MSG_WpfUI_DlgObjects(0, 1);
     }
 
     internal static void OnDlgObjects_Build()
     {
-        MSG_WpfUI_DlgObjects((ulong)0, (long)2);
+        MSG_WpfUI_DlgObjects(0, 2);
      }
 
     internal static void OnDlgObjects_Close()
     {
-        MSG_WpfUI_DlgObjects((ulong)0, (long)3);
+        MSG_WpfUI_DlgObjects(0, 3);
      }
 
     internal static void OnDlgLayout_Build()
     {
-        MSG_WpfUI_DlgLayout((ulong)0, (long)1);
+        MSG_WpfUI_DlgLayout(0, 1);
      }
 
     internal static void OnDlgSupports_AutoGenerate()
     {
-        MSG_WpfUI_DlgSupport((ulong)0, (long)1);
+        MSG_WpfUI_DlgSupport(0, 1);
      }
 
     internal static void OnDlgSupports_EditSelect()
     {
-        MSG_WpfUI_DlgSupport((ulong)0, (long)2);
+        MSG_WpfUI_DlgSupport(0, 2);
      }
 
     internal static void OnDlgSupports_BuildBase()
     {
-        MSG_WpfUI_DlgSupport((ulong)0, (long)3);
+        MSG_WpfUI_DlgSupport(0, 3);
     }
 
     internal static void OnDlgSupports_Msg01()
     {
-        MSG_WpfUI_DlgSupport((ulong)0, (long)4);
+        MSG_WpfUI_DlgSupport(0, 4);
      }
 
     internal static void OnDlgSupports_Msg02()
     {
-        MSG_WpfUI_DlgSupport((ulong)0, (long)5);
+        MSG_WpfUI_DlgSupport(0, 5);
      }
 
     internal static void OnDlgSupports_Msg03()
     {
-        MSG_WpfUI_DlgSupport((ulong)0, (long)6);
+        MSG_WpfUI_DlgSupport(0, 6);
      }
 
     internal static void OnDlgSupports_Delete()
     {
-        MSG_WpfUI_DlgSupport((ulong)0, (long)7);
+        MSG_WpfUI_DlgSupport(0, 7);
      }
 
     internal static void OnDlgSupports_Support()
     {
-        MSG_WpfUI_DlgSupport((ulong)0, (long)8);
+        MSG_WpfUI_DlgSupport(0, 8);
      }
 
     internal static void OnDlgOrient_MirrorX()
     {
-        MSG_WpfUI_DlgOrient((ulong)0, checked(1L));
+        MSG_WpfUI_DlgOrient(0, 1);
     }
 
     internal static void OnDlgOrient_MirrorY()
     {
-        MSG_WpfUI_DlgOrient((ulong)0, (long)2);
+        MSG_WpfUI_DlgOrient(0, 2);
      }
 
     internal static void OnDlgOrient_MirrorZ()
     {
-        MSG_WpfUI_DlgOrient((ulong)0, (long)3);
+        MSG_WpfUI_DlgOrient(0, 3);
      }
 
     internal static void OnDlgOrient_RX()
     {
-        MSG_WpfUI_DlgOrient((ulong)0, (long)4);
+        MSG_WpfUI_DlgOrient(0, 4);
      }
 
     internal static void OnDlgOrient_RY()
     {
-        MSG_WpfUI_DlgOrient((ulong)0, (long)5);
+        MSG_WpfUI_DlgOrient(0, 5);
      }
 
     internal static void OnDlgOrient_RZ()
     {
-        MSG_WpfUI_DlgOrient((ulong)0, (long)6);
+        MSG_WpfUI_DlgOrient(0, 6);
      }
 
     internal static void OnDlgOrient_Reset()
     {
-        MSG_WpfUI_DlgOrient((ulong)0, (long)7);
+        MSG_WpfUI_DlgOrient(0, 7);
      }
 
     internal static void OnDlgOrient_SelectBase()
     {
-        MSG_WpfUI_DlgOrient((ulong)0, (long)8);
+        MSG_WpfUI_DlgOrient(0, 8);
      }
 
     internal static void OnDlgTest_ChangeTitle()
     {
         // The test dialog sends code 0, unlike most dialogs whose codes start at 1.
-        MSG_WpfUI_DlgTest((ulong)0, (long)0);
+        MSG_WpfUI_DlgTest(0, 0);
      }
 
     internal static void OneModelBar_OpenBase()
     {
-        MSG_WpfUI_eModelBar((ulong)0, checked(1L));
+        MSG_WpfUI_eModelBar(0, 1);
     }
 
     internal static void OneModelBar_OpenAbut()
     {
-        MSG_WpfUI_eModelBar((ulong)0, (long)2);
+        MSG_WpfUI_eModelBar(0, 2);
      }
 
     internal static void OneModelBar_BuildBase()
     {
-        MSG_WpfUI_eModelBar((ulong)0, (long)3);
+        MSG_WpfUI_eModelBar(0, 3);
      }
 
     internal static void OneModelBar_BuildAbut()
     {
-        MSG_WpfUI_eModelBar((ulong)0, (long)4);
+        MSG_WpfUI_eModelBar(0, 4);
      }
 
     internal static void OneModelBar_MakeEmodel()
     {
-        MSG_WpfUI_eModelBar((ulong)0, (long)5);
+        MSG_WpfUI_eModelBar(0, 5);
      }
 
     internal static void OneModelBar_Size()
     {
-        MSG_WpfUI_eModelBar((ulong)0, (long)6);
+        MSG_WpfUI_eModelBar(0, 6);
      }
 
     internal static void OneModelBar_Layout()
     {
-        MSG_WpfUI_eModelBar((ulong)0, (long)7);
+        MSG_WpfUI_eModelBar(0, 7);
      }
 
     internal static void OneModelBar_Support()
     {
-        MSG_WpfUI_eModelBar((ulong)0, (long)8);
+        MSG_WpfUI_eModelBar(0, 8);
      }
 
     internal static void OneModelBar_Orient()
     {
-        MSG_WpfUI_eModelBar((ulong)0, (long)9);
+        MSG_WpfUI_eModelBar(0, 9);
      }
 
     internal static void OnDlgModule_ChangeModule()
     {
-        MSG_WpfUI_DlgModule((ulong)0, checked(1L));
+        MSG_WpfUI_DlgModule(0, 1);
     }
 
     internal static void OnemDlgBuildBase_Build()
     {
-        MSG_WpfUI_emDlgBuildBase((ulong)0, (long)1);
+        MSG_WpfUI_emDlgBuildBase(0, 1);
      }
 
     internal static void OnemDlgBuildBase_BaseType()
     {
-        MSG_WpfUI_emDlgBuildBase((ulong)0, (long)2);
+        MSG_WpfUI_emDlgBuildBase(0, 2);
      }
 
     internal static void OnemDlgBuildAbut_Build()
     {
-        MSG_WpfUI_emDlgBuildAbut((ulong)0, (long)1);
+        MSG_WpfUI_emDlgBuildAbut(0, 1);
      }
 
     internal static void OnemDlgBuildAbut_DisplayCyl()
     {
-        MSG_WpfUI_emDlgBuildAbut((ulong)0, (long)2);
+        MSG_WpfUI_emDlgBuildAbut(0, 2);
      }
 
     internal static void OnemDlgBuildAbut_Pathway()
     {
-        MSG_WpfUI_emDlgBuildAbut((ulong)0, (long)3);
+        MSG_WpfUI_emDlgBuildAbut(0, 3);
      }
 
     internal static void OnemDlgMakeEmodel_Build()
     {
-        MSG_WpfUI_emDlgMakeEmodel((ulong)0, (long)1);
+        MSG_WpfUI_emDlgMakeEmodel(0, 1);
      }
 
     internal static void OnemDlgMakeEmodel_BuildHollow()
     {
-        MSG_WpfUI_emDlgMakeEmodel((ulong)0, (long)2);
+        MSG_WpfUI_emDlgMakeEmodel(0, 2);
      }
 
     internal static void OnemDlgMakeEmodel_HollowType()
     {
         // Make-model codes here are 1, 2, 4 and 6; 3 and 5 are not sent from this file.
-        MSG_WpfUI_emDlgMakeEmodel((ulong)0, (long)4);
+        MSG_WpfUI_emDlgMakeEmodel(0, 4);
      }
 
     internal static void OnemDlgMakeEmodel_MergeHollow()
     {
-        MSG_WpfUI_emDlgMakeEmodel((ulong)0, (long)6);
+        MSG_WpfUI_emDlgMakeEmodel(0, 6);
      }
 
     internal static void OnDlgHollow_ChageType()
     {
-        MSG_WpfUI_DlgHollow((ulong)0, checked(1L));
+        MSG_WpfUI_DlgHollow(0, 1);
     }
 
     internal static void OnDlgHollow_BuildHollow()
     {
-        MSG_WpfUI_DlgHollow((ulong)0, (long)2);
+        MSG_WpfUI_DlgHollow(0, 2);
      }
 
     internal static void OnDlgHollow_HollowType1()
     {
-        MSG_WpfUI_DlgHollow((ulong)0, (long)3);
+        MSG_WpfUI_DlgHollow(0, 3);
      }
 
     internal static void OnDlgHollow_HollowType2()
     {
-        MSG_WpfUI_DlgHollow((ulong)0, (long)4);
+        MSG_WpfUI_DlgHollow(0, 4);
      }
 
     internal static void OnMeshBar_Smooth()
     {
-        MSG_WpfUI_MeshBar((ulong)0, checked(1L));
+        MSG_WpfUI_MeshBar(0, 1);
     }
 
     internal static void OnMeshBar_FreeDeform()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)2);
+        MSG_WpfUI_MeshBar(0, 2);
      }
 
     internal static void OnMeshBar_Drop()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)3);
+        MSG_WpfUI_MeshBar(0, 3);
      }
 
     internal static void OnMeshBar_AddMaterial()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)4);
+        MSG_WpfUI_MeshBar(0, 4);
      }
 
     internal static void OnMeshBar_FillHole()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)5);
+        MSG_WpfUI_MeshBar(0, 5);
      }
 
     internal static void OnMeshBar_Hollow()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)6);
+        MSG_WpfUI_MeshBar(0, 6);
      }
 
     internal static void OnMeshBar_Boolean()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)7);
+        MSG_WpfUI_MeshBar(0, 7);
      }
 
     internal static void OnMeshBar_Objects()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)8);
+        MSG_WpfUI_MeshBar(0, 8);
      }
 
     internal static void OnMeshBar_SelectMeshThrough()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)9);
+        MSG_WpfUI_MeshBar(0, 9);
      }
 
     internal static void OnMeshBar_SelectMeshNotThrough()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)10);
+        MSG_WpfUI_MeshBar(0, 10);
      }
 
     internal static void OnMeshBar_BtnFun31()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)11);
+        MSG_WpfUI_MeshBar(0, 11);
      }
 
     internal static void OnMeshBar_BtnFun32()
     {
-        MSG_WpfUI_MeshBar((ulong)0, (long)12);
+        MSG_WpfUI_MeshBar(0, 12);
      }
 
     internal static void OnDlgSlicer_OpenFile()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, checked(1L));
+        MSG_WpfUI_DlgSlicer(0, 1);
     }
 
     internal static void OnDlgSlicer_Slice()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)2);
+        MSG_WpfUI_DlgSlicer(0, 2);
      }
 
     internal static void OnDlgSlicer_Up()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)3);
+        MSG_WpfUI_DlgSlicer(0, 3);
      }
 
     internal static void OnDlgSlicer_Down()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)4);
+        MSG_WpfUI_DlgSlicer(0, 4);
      }
 
     internal static void OnDlgSlicer_ShowPixel()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)5);
+        MSG_WpfUI_DlgSlicer(0, 5);
      }
 
     internal static void OnDlgSlicer_ShowObj()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)6);
+        MSG_WpfUI_DlgSlicer(0, 6);
      }
 
     internal static void OnDlgSlicer_CheckLoop()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)7);
+        MSG_WpfUI_DlgSlicer(0, 7);
      }
 
     internal static void OnDlgSlicer_Save()
     {
         // Slicer codes are not in button order: save is 12, go is 9, output type is 11, and 8 and
         // 10 are not sent here.
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)12);
+        MSG_WpfUI_DlgSlicer(0, 12);
      }
 
     internal static void OnDlgSlicer_Go()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)9);
+        MSG_WpfUI_DlgSlicer(0, 9);
      }
 
     internal static void OnDlgSlicer_DeleteFolder()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)13);
+        MSG_WpfUI_DlgSlicer(0, 13);
      }
 
     internal static void OnDlgSlicer_OutputType()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)11);
+        MSG_WpfUI_DlgSlicer(0, 11);
      }
 
     internal static void OnDlgSlicer_Msg01()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)14);
+        MSG_WpfUI_DlgSlicer(0, 14);
      }
 
     internal static void OnDlgSlicer_Msg02()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)15);
+        MSG_WpfUI_DlgSlicer(0, 15);
      }
 
     internal static void OnDlgSlicer_NcPath()
     {
-        MSG_WpfUI_DlgSlicer((ulong)0, (long)16);
+        MSG_WpfUI_DlgSlicer(0, 16);
      }
 
     internal static void OnDlgText_Close()
     {
-        MSG_WpfUI_DlgText((ulong)0, (long)2);
+        MSG_WpfUI_DlgText(0, 2);
      }
 
     internal static void OnDlgText_Scale()
     {
-        MSG_WpfUI_DlgText((ulong)0, (long)3);
+        MSG_WpfUI_DlgText(0, 3);
      }
 
     internal static void OnDlgSetting_Close()
     {
         // Setting dialog close is code 0 and the general actions run 1 to 7.
-        MSG_WpfUI_DlgSetting((ulong)0, (long)0);
+        MSG_WpfUI_DlgSetting(0, 0);
      }
 
     internal static void OnDlgSetting_Machine()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, checked(1L));
+        MSG_WpfUI_DlgSetting(0, 1);
     }
 
     internal static void OnDlgSetting_SetFolder()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)2);
+        MSG_WpfUI_DlgSetting(0, 2);
      }
 
     internal static void OnDlgSetting_Language()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)3);
+        MSG_WpfUI_DlgSetting(0, 3);
      }
 
     internal static void OnDlgSetting_OK()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)4);
+        MSG_WpfUI_DlgSetting(0, 4);
      }
 
     internal static void OnDlgSetting_Forming()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)5);
+        MSG_WpfUI_DlgSetting(0, 5);
      }
 
     internal static void OnDlgSetting_SupportMethod()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)6);
+        MSG_WpfUI_DlgSetting(0, 6);
      }
 
     internal static void OnDlgSetting_PrintTestModel()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)7);
+        MSG_WpfUI_DlgSetting(0, 7);
      }
 
     internal static void OnDlgSetting_ResinNameChg()
     {
         // Resin and brand actions use their own block from 401 upward, which keeps them apart from
         // the general codes 0 to 7.
-        MSG_WpfUI_DlgSetting((ulong)0, checked(401L));
+        MSG_WpfUI_DlgSetting(0, 401);
     }
 
     internal static void OnDlgSetting_ThickChg()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)402);
+        MSG_WpfUI_DlgSetting(0, 402);
      }
 
     internal static void OnDlgSetting_SpeedChg()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)403);
+        MSG_WpfUI_DlgSetting(0, 403);
      }
 
     internal static void OnDlgSetting_AddResin()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)404);
+        MSG_WpfUI_DlgSetting(0, 404);
      }
 
     internal static void OnDlgSetting_DeleteResin()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)405);
+        MSG_WpfUI_DlgSetting(0, 405);
      }
 
     internal static void OnDlgSetting_ResetResin()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)406);
+        MSG_WpfUI_DlgSetting(0, 406);
     }
 
     internal static void OnDlgSetting_ImportResin()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)407);
+        MSG_WpfUI_DlgSetting(0, 407);
      }
 
     internal static void OnDlgSetting_ExportResin()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)408);
+        MSG_WpfUI_DlgSetting(0, 408);
      }
 
     internal static void OnDlgSetting_SavePreviousResin()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)409);
+        MSG_WpfUI_DlgSetting(0, 409);
      }
 
     internal static void OnDlgSetting_PrinterTypeChg()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)410);
+        MSG_WpfUI_DlgSetting(0, 410);
      }
 
     internal static void OnDlgSetting_UpdateResinName()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)411);
+        MSG_WpfUI_DlgSetting(0, 411);
      }
 
     internal static void OnDlgSetting_ExportAllResin()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)412);
+        MSG_WpfUI_DlgSetting(0, 412);
      }
 
     internal static void OnDlgSetting_SavePreviousBrand()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)413);
+        MSG_WpfUI_DlgSetting(0, 413);
      }
 
     internal static void OnDlgSetting_BrandNameChg()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)414);
+        MSG_WpfUI_DlgSetting(0, 414);
      }
 
     internal static void OnDlgSetting_AddBrand()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)415);
+        MSG_WpfUI_DlgSetting(0, 415);
      }
 
     internal static void OnDlgSetting_UpdateBrandName()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)416);
+        MSG_WpfUI_DlgSetting(0, 416);
      }
 
     internal static void OnDlgSetting_DeleteBrand()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)417);
+        MSG_WpfUI_DlgSetting(0, 417);
      }
 
     internal static void OnDlgSetting_CopyResin()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)418);
+        MSG_WpfUI_DlgSetting(0, 418);
      }
 
     internal static void OnDlgSetting_UpdateResinList()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)419);
+        MSG_WpfUI_DlgSetting(0, 419);
      }
 
     internal static void OnDlgSetting_ExecuteBrandSorting()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)420);
+        MSG_WpfUI_DlgSetting(0, 420);
      }
 
     internal static void OnDlgSetting_ExecuteResinSorting()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)421);
+        MSG_WpfUI_DlgSetting(0, 421);
      }
 
     internal static void OnDlgSetting_ModifyResinColor()
     {
-        MSG_WpfUI_DlgSetting((ulong)0, (long)422);
+        MSG_WpfUI_DlgSetting(0, 422);
      }
 
     internal static void OnDlgSetting_LumiiSerialChange()
     {
         // Code 423 is skipped; this sends 424.
-        MSG_WpfUI_DlgSetting((ulong)0, (long)424);
+        MSG_WpfUI_DlgSetting(0, 424);
      }
 
     internal static void OnDlgAdvMove_Close()
     {
         // Advanced move: 0 closes, 1 to 6 step plus and minus along each axis, 7 to 12 along each
         // direction.
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)0);
+        MSG_WpfUI_DlgAdvMove(0, 0);
      }
 
     internal static void OnDlgAdvMove_XAxisPlus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, checked(1L));
+        MSG_WpfUI_DlgAdvMove(0, 1);
     }
 
     internal static void OnDlgAdvMove_XAxisMinus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)2);
+        MSG_WpfUI_DlgAdvMove(0, 2);
      }
 
     internal static void OnDlgAdvMove_YAxisPlus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)3);
+        MSG_WpfUI_DlgAdvMove(0, 3);
      }
 
     internal static void OnDlgAdvMove_YAxisMinus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)4);
+        MSG_WpfUI_DlgAdvMove(0, 4);
      }
 
     internal static void OnDlgAdvMove_ZAxisPlus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)5);
+        MSG_WpfUI_DlgAdvMove(0, 5);
      }
 
     internal static void OnDlgAdvMove_ZAxisMinus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)6);
+        MSG_WpfUI_DlgAdvMove(0, 6);
      }
 
     internal static void OnDlgAdvMove_XdirPlus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)7);
+        MSG_WpfUI_DlgAdvMove(0, 7);
      }
 
     internal static void OnDlgAdvMove_XdirMinus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)8);
+        MSG_WpfUI_DlgAdvMove(0, 8);
      }
 
     internal static void OnDlgAdvMove_YdirPlus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)9);
+        MSG_WpfUI_DlgAdvMove(0, 9);
      }
 
     internal static void OnDlgAdvMove_YdirMinus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)10);
+        MSG_WpfUI_DlgAdvMove(0, 10);
      }
 
     internal static void OnDlgAdvMove_ZdirPlus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)11);
+        MSG_WpfUI_DlgAdvMove(0, 11);
      }
 
     internal static void OnDlgAdvMove_ZdirMinus()
     {
-        MSG_WpfUI_DlgAdvMove((ulong)0, (long)12);
+        MSG_WpfUI_DlgAdvMove(0, 12);
      }
 
     /// <summary>
@@ -994,82 +994,82 @@ internal partial class Module1
     /// </summary>
     internal static void OnDlgSLA_Up()
     {
-        MSG_WpfUI_DlgSLA((ulong)0, (long)3);
+        MSG_WpfUI_DlgSLA(0, 3);
      }
 
     internal static void OnDlgSLA_Down()
     {
-        MSG_WpfUI_DlgSLA((ulong)0, (long)4);
+        MSG_WpfUI_DlgSLA(0, 4);
      }
 
     internal static void OnDlgSLA_ShowObj()
     {
-        MSG_WpfUI_DlgSLA((ulong)0, (long)6);
+        MSG_WpfUI_DlgSLA(0, 6);
      }
 
     internal static void OnDlgSLA_Save()
     {
-        MSG_WpfUI_DlgSLA((ulong)0, (long)12);
+        MSG_WpfUI_DlgSLA(0, 12);
      }
 
     internal static void OnDlgSLA_Go()
     {
-        MSG_WpfUI_DlgSLA((ulong)0, (long)9);
+        MSG_WpfUI_DlgSLA(0, 9);
      }
 
     internal static void OnDlgSLA_DeleteFolder()
     {
-        MSG_WpfUI_DlgSLA((ulong)0, (long)13);
+        MSG_WpfUI_DlgSLA(0, 13);
      }
 
     internal static void OnDlgSLA_Msg01()
     {
-        MSG_WpfUI_DlgSLA((ulong)0, (long)14);
+        MSG_WpfUI_DlgSLA(0, 14);
      }
 
     internal static void OnDlgSLA_Msg02()
     {
-        MSG_WpfUI_DlgSLA((ulong)0, (long)15);
+        MSG_WpfUI_DlgSLA(0, 15);
      }
 
     internal static void OnDlgSLA_NcPath()
     {
-        MSG_WpfUI_DlgSLA((ulong)0, (long)2);
+        MSG_WpfUI_DlgSLA(0, 2);
      }
 
     internal static void OnDlgMConfig_Close()
     {
-        MSG_WpfUI_DlgMConfig((ulong)0, checked(1L));
+        MSG_WpfUI_DlgMConfig(0, 1);
     }
 
     internal static void OnDlgMConfig_OK()
     {
-        MSG_WpfUI_DlgMConfig((ulong)0, (long)2);
+        MSG_WpfUI_DlgMConfig(0, 2);
      }
 
     internal static void OnDlgMConfig_MachineType()
     {
-        MSG_WpfUI_DlgMConfig((ulong)0, (long)3);
+        MSG_WpfUI_DlgMConfig(0, 3);
      }
 
     internal static void OnDlgMConfig_FormType()
     {
-        MSG_WpfUI_DlgMConfig((ulong)0, (long)4);
+        MSG_WpfUI_DlgMConfig(0, 4);
      }
 
     internal static void OnDlgMConfig_Reset()
     {
-        MSG_WpfUI_DlgMConfig((ulong)0, (long)5);
+        MSG_WpfUI_DlgMConfig(0, 5);
      }
 
     internal static void OnDlgMConfig_Add()
     {
-        MSG_WpfUI_DlgMConfig((ulong)0, (long)6);
+        MSG_WpfUI_DlgMConfig(0, 6);
      }
 
     internal static void OnDlgMConfig_Del()
     {
-        MSG_WpfUI_DlgMConfig((ulong)0, (long)7);
+        MSG_WpfUI_DlgMConfig(0, 7);
      }
 
     /// <summary>
@@ -1077,288 +1077,288 @@ internal partial class Module1
     /// </summary>
     internal static void OnMainForm1Bar_Open()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(1L));
+        MSG_WpfUI_MainBar(0, 1);
     }
 
     internal static void OnMainForm1Bar_Size()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)2);
+        MSG_WpfUI_MainBar(0, 2);
      }
 
     internal static void OnMainForm1Bar_Layout()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)3);
+        MSG_WpfUI_MainBar(0, 3);
      }
 
     internal static void OnMainForm1Bar_Support()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)4);
+        MSG_WpfUI_MainBar(0, 4);
      }
 
     internal static void OnMainForm1Bar_Orient()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)5);
+        MSG_WpfUI_MainBar(0, 5);
     }
 
     internal static void OnMainForm1Bar_Print()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)6);
+        MSG_WpfUI_MainBar(0, 6);
     }
 
     internal static void OnMainForm1Bar_Undo()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)7);
+        MSG_WpfUI_MainBar(0, 7);
      }
 
     internal static void OnMainForm1Bar_Redo()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)8);
+        MSG_WpfUI_MainBar(0, 8);
      }
 
     internal static void OnMainForm1Bar_Upload()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)9);
+        MSG_WpfUI_MainBar(0, 9);
      }
 
     internal static void OnMainForm1Bar_Config()
     {
         // Config, setting, info and new use 20 to 23; save all projects is 24, advanced 25, then
         // 26 to 28.
-        MSG_WpfUI_MainBar((ulong)0, (long)20);
+        MSG_WpfUI_MainBar(0, 20);
      }
 
     internal static void OnMainForm1Bar_Setting()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)21);
+        MSG_WpfUI_MainBar(0, 21);
      }
 
     internal static void OnMainForm1Bar_Info()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)22);
+        MSG_WpfUI_MainBar(0, 22);
      }
 
     internal static void OnMainForm1Bar_New()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)23);
+        MSG_WpfUI_MainBar(0, 23);
      }
 
     internal static void OnMainForm1Bar_Advanced()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)25);
+        MSG_WpfUI_MainBar(0, 25);
      }
 
     internal static void OnMainForm1Bar_Text()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)26);
+        MSG_WpfUI_MainBar(0, 26);
      }
 
     internal static void OnMainForm1Bar_HollowHole()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)27);
+        MSG_WpfUI_MainBar(0, 27);
      }
 
     internal static void OnMainForm1Bar_AddHole()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)28);
+        MSG_WpfUI_MainBar(0, 28);
      }
 
     internal static void OnMainForm1Bar_Top()
     {
         // View direction and zoom buttons use 10 to 19, between the file actions and config.
-        MSG_WpfUI_MainBar((ulong)0, (long)10);
+        MSG_WpfUI_MainBar(0, 10);
      }
 
     internal static void OnMainForm1Bar_Bottom()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)11);
+        MSG_WpfUI_MainBar(0, 11);
      }
 
     internal static void OnMainForm1Bar_Left()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)12);
+        MSG_WpfUI_MainBar(0, 12);
      }
 
     internal static void OnMainForm1Bar_Right()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)13);
+        MSG_WpfUI_MainBar(0, 13);
      }
 
     internal static void OnMainForm1Bar_Front()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)14);
+        MSG_WpfUI_MainBar(0, 14);
      }
 
     internal static void OnMainForm1Bar_Back()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)15);
+        MSG_WpfUI_MainBar(0, 15);
      }
 
     internal static void OnMainForm1Bar_ISO()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)16);
+        MSG_WpfUI_MainBar(0, 16);
      }
 
     internal static void OnMainForm1Bar_ZoomIn()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)17);
+        MSG_WpfUI_MainBar(0, 17);
      }
 
     internal static void OnMainForm1Bar_ZoomOut()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)18);
+        MSG_WpfUI_MainBar(0, 18);
      }
 
     internal static void OnMainForm1Bar_ZoomFit()
     {
-        MSG_WpfUI_MainBar((ulong)0, (long)19);
+        MSG_WpfUI_MainBar(0, 19);
      }
 
     internal static void OnMainForm1Bar_PrinterType()
     {
         // From 411 up, codes mostly follow the order of the buttons; 437 is not sent here.
-        MSG_WpfUI_MainBar((ulong)0, checked(411L));
+        MSG_WpfUI_MainBar(0, 411);
     }
 
     internal static void OnMainForm1Bar_StartPrint()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(417L));
+        MSG_WpfUI_MainBar(0, 417);
     }
 
     internal static void OnMainForm1Bar_FileChange()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(418L));
+        MSG_WpfUI_MainBar(0, 418);
     }
 
     internal static void OnMainForm1Bar_FileRemoveAll()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(419L));
+        MSG_WpfUI_MainBar(0, 419);
     }
 
     internal static void OnMainForm1Bar_ViewSlider()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(420L));
+        MSG_WpfUI_MainBar(0, 420);
     }
 
     internal static void OnMainForm1Bar_Chinese()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(421L));
+        MSG_WpfUI_MainBar(0, 421);
     }
 
     internal static void OnMainForm1Bar_Chs()
     {
         // Sends 4211, outside the 411 to 443 run, so range checks on that block do not match it.
-        MSG_WpfUI_MainBar((ulong)0, checked(4211L));
+        MSG_WpfUI_MainBar(0, 4211);
     }
 
     internal static void OnMainForm1Bar_English()
     {
         // English uses 422, next to the Chinese code 421.
-        MSG_WpfUI_MainBar((ulong)0, checked(422L));
+        MSG_WpfUI_MainBar(0, 422);
     }
 
     internal static void OnMainForm1Bar_Update()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(423L));
+        MSG_WpfUI_MainBar(0, 423);
     }
 
     internal static void OnMainForm1Bar_OpenRecent()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(424L));
+        MSG_WpfUI_MainBar(0, 424);
     }
 
     internal static void OnMainForm1Bar_KeyDown()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(425L));
+        MSG_WpfUI_MainBar(0, 425);
     }
 
     internal static void OnMainForm1Bar_ReturnMain()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(426L));
+        MSG_WpfUI_MainBar(0, 426);
     }
 
     internal static void OnMainForm1Bar_SaveSec()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(427L));
+        MSG_WpfUI_MainBar(0, 427);
     }
 
     internal static void OnMainForm1Bar_FileSelectAll()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(428L));
+        MSG_WpfUI_MainBar(0, 428);
     }
 
     internal static void OnMainForm1Bar_SaveProjectAll()
     {
         // Save all projects uses 24 while the other save actions use 429 to 431.
-        MSG_WpfUI_MainBar((ulong)0, (long)24);
+        MSG_WpfUI_MainBar(0, 24);
      }
 
     internal static void OnMainForm1Bar_SaveProject()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(429L));
+        MSG_WpfUI_MainBar(0, 429);
     }
 
     internal static void OnMainForm1Bar_SaveFileAll()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(430L));
+        MSG_WpfUI_MainBar(0, 430);
     }
 
     internal static void OnMainForm1Bar_SaveFile()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(431L));
+        MSG_WpfUI_MainBar(0, 431);
     }
 
     internal static void OnMainForm1Bar_MenuUpload()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(432L));
+        MSG_WpfUI_MainBar(0, 432);
     }
 
     internal static void OnMainForm1Bar_OpenProject()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(433L));
+        MSG_WpfUI_MainBar(0, 433);
     }
 
     internal static void OnMainForm1Bar_OpenFile()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(434L));
+        MSG_WpfUI_MainBar(0, 434);
     }
 
     internal static void OnMainForm1Bar_Return()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(435L));
+        MSG_WpfUI_MainBar(0, 435);
     }
 
     internal static void OnMainForm1Bar_PlaneCut()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(436L));
+        MSG_WpfUI_MainBar(0, 436);
     }
 
     internal static void OnMainForm1Bar_Spanish()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(438L));
+        MSG_WpfUI_MainBar(0, 438);
     }
 
     internal static void OnMainForm1Bar_LayerThickChange()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(439L));
+        MSG_WpfUI_MainBar(0, 439);
     }
 
     internal static void OnMainForm1Bar_LayerChange()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(440L));
+        MSG_WpfUI_MainBar(0, 440);
     }
 
     internal static void OnMainForm1Bar_LayerThickChange_Finish()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(441L));
+        MSG_WpfUI_MainBar(0, 441);
     }
 
     internal static void OnMainForm1Bar_BtnShowZoneMin()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(442L));
+        MSG_WpfUI_MainBar(0, 442);
     }
 
     internal static void OnMainForm1Bar_BtnMeasure()
     {
-        MSG_WpfUI_MainBar((ulong)0, checked(443L));
+        MSG_WpfUI_MainBar(0, 443);
      }
 }

@@ -76,7 +76,7 @@ internal partial class Module1
 	{
 		// GCHandle.Alloc with no type argument creates a normal handle. Null is allowed here, and
 		// the handle stays valid until it is freed.
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		// Any value already in the slot is overwritten without being freed. Calling Alloc twice on
 		// the same record without a Free in between leaves the first handle allocated with no
@@ -120,7 +120,7 @@ internal partial class Module1
 	{
 		// Same allocation as the other Alloc methods. The view object is attached afterwards with
 		// SetViewTarget.
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -159,7 +159,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static OpaqueRecord50* AllocUnboundHandle(OpaqueRecord50* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -179,7 +179,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static OpaqueRecord54* AllocPrintHandle(OpaqueRecord54* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -216,7 +216,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static OpaqueRecord52* AllocMessageHandle(OpaqueRecord52* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -265,7 +265,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static OpaqueRecord55* AllocProgressHandle(OpaqueRecord55* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -302,7 +302,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static OpaqueRecord42* AllocPrintParameterHandle(OpaqueRecord42* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -339,7 +339,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static OpaqueRecord43* AllocPrintParameterCommonHandle(OpaqueRecord43* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -376,7 +376,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static OpaqueRecord59* AllocSupportsEditHandle(OpaqueRecord59* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -413,7 +413,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static OpaqueRecord38* AllocMachineEditHandle(OpaqueRecord38* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -464,7 +464,7 @@ internal partial class Module1
 	{
 		// The machine-edit and head records follow the same pattern: allocate with null, set, get,
 		// then free exactly once.
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -505,7 +505,7 @@ internal partial class Module1
 	{
 		// The upload dialog handle is created empty. Until SetUploadTarget runs, GetUploadTarget
 		// returns null rather than throwing.
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -542,7 +542,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static OpaqueRecord29* AllocAboutHandle(OpaqueRecord29* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -579,7 +579,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static OpaqueRecord46* AllocTextHandle(OpaqueRecord46* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -616,7 +616,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static OpaqueRecord37* AllocHollowHoleHandle(OpaqueRecord37* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -653,7 +653,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static OpaqueRecord31* AllocAddHoleHandle(OpaqueRecord31* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -690,7 +690,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static OpaqueRecord51* AllocMoveHandle(OpaqueRecord51* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -727,7 +727,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static OpaqueRecord30* AllocAddBeamHandle(OpaqueRecord30* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -764,7 +764,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static OpaqueRecord34* AllocTrimmingHandle(OpaqueRecord34* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		// Returning the input pointer lets a caller allocate and pass the record on in one
 		// expression. The pointer itself is not changed.
@@ -803,7 +803,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static OpaqueRecord56* AllocProgressCancelHandle(OpaqueRecord56* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -846,7 +846,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static SplashHandle* AllocSplashHandle(SplashHandle* handle)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}
@@ -892,7 +892,7 @@ internal partial class Module1
 	{
 		// The target is null, so this handle keeps no object alive until something is stored in
 		// it.
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)handle = (long)intPtr.ToPointer();
 		return handle;
 	}

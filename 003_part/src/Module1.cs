@@ -11,7 +11,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void RegisterShutdownHookEed()
 	{
-		_atexit_m((delegate*<void>)(&eed));
+		_atexit_m(&eed);
 	}
 
 	internal static unsafe void ResetShaderVbo(Shader_VBO* self)
@@ -277,7 +277,7 @@ internal partial class Module1
 
 	internal static unsafe void RegisterAtExitEkz()
 	{
-		_atexit_m((delegate*<void>)(&ekz));
+		_atexit_m(&ekz);
 	}
 
 	internal static unsafe void ResetMarkup(CMarkup* self)
@@ -502,7 +502,7 @@ internal partial class Module1
 
 	internal static unsafe void RegisterAtExitEta()
 	{
-		_atexit_m((delegate*<void>)(&eta));
+		_atexit_m(&eta);
 	}
 
 	internal static unsafe void SetPropertyFlag(OpenMesh.ja* self, bool _yn)
@@ -554,7 +554,7 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				delete((void*)memory);
+				delete(memory);
 			}
 		}
 		return clone;
@@ -894,7 +894,7 @@ internal partial class Module1
 	{
 		if (pBuff != pszFixedBuffer)
 		{
-			free((void*)pBuff);
+			free(pBuff);
 		}
 	}
 
@@ -1115,7 +1115,7 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				delete((void*)memory);
+				delete(memory);
 			}
 		}
 		// A null result, whether from failed allocation or from the constructor, is reported as
@@ -1221,7 +1221,7 @@ internal partial class Module1
 
 	internal static unsafe void RegisterAtExitFgm()
 	{
-		_atexit_m((delegate*<void>)(&fgm));
+		_atexit_m(&fgm);
 	}
 
 	/// <summary>
