@@ -170,44 +170,37 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.StdIteratorAy* CopyVectorAyRange(std.StdIteratorAy* _First, std.StdIteratorAy* _Last, std.StdIteratorAy* _Dest, std.bl* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return ejs(_First, _Last, _Dest, _Al, tag);
+		return ejs(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe std.bm* CopyBmRange(std.bm* _First, std.bm* _Last, std.bm* _Dest, std.bn* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return eju(_First, _Last, _Dest, _Al, tag);
+		return eju(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe Point3d* CopyPoint3dRange(Point3d* _First, Point3d* _Last, Point3d* _Dest, std.bh* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return ejm(_First, _Last, _Dest, _Al, tag);
+		return ejm(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe PTriangle* CopyTriangleRange(PTriangle* _First, PTriangle* _Last, PTriangle* _Dest, std.bj* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return ejo(_First, _Last, _Dest, _Al, tag);
+		return ejo(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe Color3ud* CopyColor3udRange(Color3ud* _First, Color3ud* _Last, Color3ud* _Dest, std.bk* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return ejq(_First, _Last, _Dest, _Al, tag);
+		return ejq(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe std.StdIteratorAy* MoveVectorAyRange(std.StdIteratorAy* _First, std.StdIteratorAy* _Last, std.StdIteratorAy* _Dest, std.bl* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return ejs(_First, _Last, _Dest, _Al, tag);
+		return ejs(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe std.bm* MoveBmRange(std.bm* _First, std.bm* _Last, std.bm* _Dest, std.bn* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return eju(_First, _Last, _Dest, _Al, tag);
+		return eju(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe void delete(void* block, void* place)
@@ -477,8 +470,7 @@ internal partial class Module1
 
 	internal static unsafe SupportPoint* CopySupportPointRange(SupportPoint* _First, SupportPoint* _Last, SupportPoint* _Dest, std.gd* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return esn(_First, _Last, _Dest, _Al, tag);
+		return esn(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	/// <summary>
@@ -486,8 +478,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe Point3d* CopyPoint3dRangeWithOffset(Point3d* _First, Point3d* _Last, Point3d* _Dest, std.bh* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return esq(_First, _Last, _Dest, _Al, null, tag);
+		return esq(_First, _Last, _Dest, _Al, null, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe void DisposeLogicError(std.logic_error* self)
@@ -900,56 +891,47 @@ internal partial class Module1
 
 	internal static unsafe ATL.AtlElement* CopyAtlStringRange(ATL.AtlElement* _First, ATL.AtlElement* _Last, ATL.AtlElement* _Dest, std.gl* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdb(_First, _Last, _Dest, _Al, tag);
+		return fdb(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe SupportConfig* CopySupportConfigRange(SupportConfig* _First, SupportConfig* _Last, SupportConfig* _Dest, std.fx* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdc(_First, _Last, _Dest, _Al, tag);
+		return fdc(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe ExposureConfig* CopyExposureConfigRange(ExposureConfig* _First, ExposureConfig* _Last, ExposureConfig* _Dest, std.fy* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdd(_First, _Last, _Dest, _Al, tag);
+		return fdd(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe ResinConfig* CopyResinConfigRange(ResinConfig* _First, ResinConfig* _Last, ResinConfig* _Dest, std.fz* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fde(_First, _Last, _Dest, _Al, tag);
+		return fde(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe BrandConfig* CopyBrandConfigRange(BrandConfig* _First, BrandConfig* _Last, BrandConfig* _Dest, std.ga* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdf(_First, _Last, _Dest, _Al, tag);
+		return fdf(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe MachineConfig* CopyMachineConfigRange(MachineConfig* _First, MachineConfig* _Last, MachineConfig* _Dest, std.gb* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdg(_First, _Last, _Dest, _Al, tag);
+		return fdg(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe MultiSliceConfig* CopyMultiSliceConfigRange(MultiSliceConfig* _First, MultiSliceConfig* _Last, MultiSliceConfig* _Dest, std.ka* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdh(_First, _Last, _Dest, _Al, tag);
+		return fdh(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe StrengthConfig* CopyStrengthConfigRange(StrengthConfig* _First, StrengthConfig* _Last, StrengthConfig* _Dest, std.kb* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdi(_First, _Last, _Dest, _Al, tag);
+		return fdi(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe DeleteMachine* CopyDeleteMachineRange(DeleteMachine* _First, DeleteMachine* _Last, DeleteMachine* _Dest, std.kc* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdj(_First, _Last, _Dest, _Al, tag);
+		return fdj(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	/// <summary>
@@ -957,75 +939,63 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.iq* CopyIqRange(std.iq* self, std.iq _First, std.iq _Last, std.iq _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		fch(self, _First, _Last, _Dest, tag);
+		fch(self, _First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag));
 		return self;
 	}
 
 	internal static unsafe ATL.AtlElement* MoveAtlStringRange(ATL.AtlElement* _First, ATL.AtlElement* _Last, ATL.AtlElement* _Dest, std.gl* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdb(_First, _Last, _Dest, _Al, tag);
+		return fdb(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe SupportConfig* MoveSupportConfigRange(SupportConfig* _First, SupportConfig* _Last, SupportConfig* _Dest, std.fx* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdc(_First, _Last, _Dest, _Al, tag);
+		return fdc(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe ExposureConfig* MoveExposureConfigRange(ExposureConfig* _First, ExposureConfig* _Last, ExposureConfig* _Dest, std.fy* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdd(_First, _Last, _Dest, _Al, tag);
+		return fdd(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe ResinConfig* MoveResinConfigRange(ResinConfig* _First, ResinConfig* _Last, ResinConfig* _Dest, std.fz* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fde(_First, _Last, _Dest, _Al, tag);
+		return fde(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe BrandConfig* MoveBrandConfigRange(BrandConfig* _First, BrandConfig* _Last, BrandConfig* _Dest, std.ga* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdf(_First, _Last, _Dest, _Al, tag);
+		return fdf(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe MachineConfig* MoveMachineConfigRange(MachineConfig* _First, MachineConfig* _Last, MachineConfig* _Dest, std.gb* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdg(_First, _Last, _Dest, _Al, tag);
+		return fdg(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe MultiSliceConfig* MoveMultiSliceConfigRange(MultiSliceConfig* _First, MultiSliceConfig* _Last, MultiSliceConfig* _Dest, std.ka* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdh(_First, _Last, _Dest, _Al, tag);
+		return fdh(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe StrengthConfig* MoveStrengthConfigRange(StrengthConfig* _First, StrengthConfig* _Last, StrengthConfig* _Dest, std.kb* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdi(_First, _Last, _Dest, _Al, tag);
+		return fdi(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe DeleteMachine* MoveDeleteMachineRange(DeleteMachine* _First, DeleteMachine* _Last, DeleteMachine* _Dest, std.kc* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdj(_First, _Last, _Dest, _Al, tag);
+		return fdj(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe DeleteBrand* CopyDeleteBrandRange(DeleteBrand* _First, DeleteBrand* _Last, DeleteBrand* _Dest, std.gm* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdr(_First, _Last, _Dest, _Al, tag);
+		return fdr(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe DeleteBrand* MoveDeleteBrandRange(DeleteBrand* _First, DeleteBrand* _Last, DeleteBrand* _Dest, std.gm* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fdr(_First, _Last, _Dest, _Al, tag);
+		return fdr(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe void ResetWinAppEx(CWinAppEx* self)
