@@ -110,7 +110,7 @@ internal unsafe partial class Module1
                 uint error = GetLastError();
                 // Only sharing violation (32) and access denied (5) are taken as passing
                 // conditions worth another try. Any other Win32 error gives up at once.
-                if (error != 32u && error != 5u)
+                if (error != ERROR_SHARING_VIOLATION && error != ERROR_ACCESS_DENIED)
                 {
                     return 0;
                 }

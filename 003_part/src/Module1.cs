@@ -633,7 +633,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe ulong ComputeWideCharCount(sbyte* _str, ulong _count)
 	{
-		if (_count > 2147483647ul)
+		if (_count > int.MaxValue)
 		{
 			throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
 		}
@@ -654,7 +654,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe string CreateStringFromChars(char* _src, ulong _count)
 	{
-		if (_count > 2147483647ul)
+		if (_count > int.MaxValue)
 		{
 			throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
 		}
@@ -669,7 +669,7 @@ internal partial class Module1
 	{
 		ulong length = (ulong)ink((ATL.df*)_from_obj);
 		char* chars = imy((ATL.df*)_from_obj);
-		if (length > 2147483647ul)
+		if (length > int.MaxValue)
 		{
 			throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
 		}
