@@ -1,8 +1,9 @@
-// Module1.2.cs and Module1.3.cs name std and ATL types without the prefix that Module1.cs uses.
+// Module1.ViewAndContainers.cs and Module1.FrameAndIterators.cs name std and ATL types without
+// the prefix that Module1.cs uses.
 global using std;
 global using ATL;
-// Records 26 and 27 are written under these names (Module1.6.cs) and read under the WPFUI names
-// (Module1.cs, Module1.3.cs): each is one dialog.
+// Records 26 and 27 are written under these names (Module1.DialogHandles.cs) and read under the
+// WPFUI names (Module1.cs, Module1.FrameAndIterators.cs): each is one dialog.
 global using Form1_DALVOVEX_Main4 = WPFUI.Form1_C3DP_Main4;
 global using Form1_DALVOVEX_MainUp4 = WPFUI.Form1_C3DP_MainUp4;
 

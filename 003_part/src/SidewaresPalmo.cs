@@ -49,8 +49,8 @@ namespace Class
     }
 
     /// <summary>
-    /// The native message entry points that Module1.4.cs calls: each posts its lParam into the slot
-    /// of the same name, where the handlers of Module1.5.cs write theirs.
+    /// The native message entry points that Module1.UiCommands.cs calls: each posts its lParam into
+    /// the slot of the same name, where the handlers of Module1.Form1UiCommands.cs write theirs.
     /// </summary>
     internal static class WpfUiMessageEntry
     {
