@@ -1,5 +1,5 @@
 // The host's part, in short: dialog handle records, two UI handlers, the support factor curve and a
-// file move. Usage: dotnet run --project 003_part/example -- <percent>... <source> <destination>
+// file move. Usage: dotnet run --project Part003/example -- <percent>... <source> <destination>
 using System;
 using System.Globalization;
 using Class;
