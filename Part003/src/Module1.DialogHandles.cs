@@ -23,11 +23,11 @@ internal partial class Module1
         // Converting the raw value back to a GCHandle throws InvalidOperationException when the
         // slot is 0, which is the case when nothing was allocated into it or it has already been
         // freed.
-        GCHandle gCHandle = (GCHandle)target;
+        GCHandle gcHandle = (GCHandle)target;
         // After Free the slot is set to 0. A later Get, Set or Free on the same record then fails
         // when the zero value is converted back to a GCHandle, instead of reusing a handle that
         // has already been released.
-        gCHandle.Free();
+        gcHandle.Free();
         *(long*)handle = 0L;
     }
 
@@ -42,11 +42,11 @@ internal partial class Module1
         // Set only retargets a handle that already exists and never allocates one. A record whose
         // slot is still 0 throws here before Target is assigned, so Alloc has to run first.
         IntPtr target = new IntPtr(*(long*)handle);
-        GCHandle gCHandle = (GCHandle)target;
+        GCHandle gcHandle = (GCHandle)target;
         // Assigning Target replaces any earlier object on the same handle, and the handle value in
         // the record does not change. Passing null only drops the link; the handle itself stays
         // allocated until Free.
-        gCHandle.Target = t;
+        gcHandle.Target = t;
         return handle;
     }
     
@@ -59,10 +59,10 @@ internal partial class Module1
     internal unsafe static Dlg_objects GetObjectsTarget(OpaqueRecord18* handle)
     {
 		IntPtr target = new IntPtr(*(long*)handle);
-		GCHandle gCHandle = (GCHandle)target;
+		GCHandle gcHandle = (GCHandle)target;
 		// Target is null until Set has been called with an object. A target of some other type
 		// makes this cast throw InvalidCastException.
-		return (Dlg_objects)gCHandle.Target;
+		return (Dlg_objects)gcHandle.Target;
     }
 
     /// <summary>
@@ -92,8 +92,8 @@ internal partial class Module1
         // free it, then zero the slot. Zeroing before the read would leave the handle unreachable
         // and never freed.
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -102,10 +102,10 @@ internal partial class Module1
     internal static unsafe OpaqueRecord14* SetLayoutTarget(OpaqueRecord14* phandle, Dlg_layout t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
+        GCHandle gcHandle = (GCHandle)target;
         // Replacing a Dlg_layout with another one here is seen by any later GetLayoutTarget on the
         // same record, because the handle value stored there stays the same.
-        gCHandle.Target = t;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -113,8 +113,8 @@ internal partial class Module1
     internal unsafe static Dlg_layout GetLayoutTarget(OpaqueRecord14* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_layout)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_layout)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -133,8 +133,8 @@ internal partial class Module1
     internal unsafe static void FreeSupportsHandle(OpaqueRecord24* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -143,8 +143,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord24* SetSupportsTarget(OpaqueRecord24* phandle, Dlg_supports t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -152,8 +152,8 @@ internal partial class Module1
     internal unsafe static Dlg_supports GetSupportsTarget(OpaqueRecord24* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_supports)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_supports)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -170,8 +170,8 @@ internal partial class Module1
     internal unsafe static void FreeOrientHandle(OpaqueRecord19* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -180,8 +180,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord19* SetOrientTarget(OpaqueRecord19* phandle, Dlg_orient t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -189,8 +189,8 @@ internal partial class Module1
     internal unsafe static Dlg_orient GetOrientTarget(OpaqueRecord19* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_orient)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_orient)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -207,8 +207,8 @@ internal partial class Module1
     internal unsafe static void FreeEmodelHandle(OpaqueRecord04* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -221,8 +221,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord04* SetEmodelTarget(OpaqueRecord04* phandle, DALVOVEX_Emodel t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -230,8 +230,8 @@ internal partial class Module1
     internal unsafe static DALVOVEX_Emodel GetEmodelTarget(OpaqueRecord04* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (DALVOVEX_Emodel)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (DALVOVEX_Emodel)gcHandle.Target;
     }
 
     /// <summary>
@@ -242,8 +242,8 @@ internal partial class Module1
     internal unsafe static DALVOVEX_Emodel ReadEmodelTarget(OpaqueRecord04* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (DALVOVEX_Emodel)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (DALVOVEX_Emodel)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -260,8 +260,8 @@ internal partial class Module1
     internal unsafe static void FreeModuleHandle(OpaqueRecord16* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -270,8 +270,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord16* SetModuleTarget(OpaqueRecord16* phandle, Dlg_module t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -279,8 +279,8 @@ internal partial class Module1
     internal unsafe static Dlg_module GetModuleTarget(OpaqueRecord16* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_module)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_module)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -297,8 +297,8 @@ internal partial class Module1
     internal unsafe static void FreeBuildBaseHandle(DlgBuildBaseHandle* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -307,8 +307,8 @@ internal partial class Module1
     internal unsafe static DlgBuildBaseHandle* SetBuildBaseTarget(DlgBuildBaseHandle* phandle, emDlg_buildBase t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -316,8 +316,8 @@ internal partial class Module1
     internal unsafe static emDlg_buildBase GetBuildBaseTarget(DlgBuildBaseHandle* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (emDlg_buildBase)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (emDlg_buildBase)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -334,8 +334,8 @@ internal partial class Module1
     internal unsafe static void FreeBuildAboutHandle(DlgBuildAboutHandle* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -344,8 +344,8 @@ internal partial class Module1
     internal unsafe static DlgBuildAboutHandle* SetBuildAboutTarget(DlgBuildAboutHandle* phandle, emDlg_buildAbut t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -353,8 +353,8 @@ internal partial class Module1
     internal unsafe static emDlg_buildAbut GetBuildAboutTarget(DlgBuildAboutHandle* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (emDlg_buildAbut)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (emDlg_buildAbut)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -371,8 +371,8 @@ internal partial class Module1
     internal unsafe static void FreeMakeEmodelHandle(DlgMakeEmodelHandle* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -381,8 +381,8 @@ internal partial class Module1
     internal unsafe static DlgMakeEmodelHandle* SetMakeEmodelTarget(DlgMakeEmodelHandle* phandle, emDlg_makeEmodel t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -390,8 +390,8 @@ internal partial class Module1
     internal unsafe static emDlg_makeEmodel GetMakeEmodelTarget(DlgMakeEmodelHandle* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (emDlg_makeEmodel)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (emDlg_makeEmodel)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -408,8 +408,8 @@ internal partial class Module1
     internal unsafe static void FreeHollowHandle(OpaqueRecord13* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -418,8 +418,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord13* SetHollowTarget(OpaqueRecord13* phandle, Dlg_hollow t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -427,8 +427,8 @@ internal partial class Module1
     internal unsafe static Dlg_hollow GetHollowTarget(OpaqueRecord13* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_hollow)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_hollow)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -445,8 +445,8 @@ internal partial class Module1
     internal unsafe static void FreeMeshHandle(OpaqueRecord06* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -459,8 +459,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord06* SetMeshTarget(OpaqueRecord06* phandle, DALVOVEX_Mesh t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -468,8 +468,8 @@ internal partial class Module1
     internal unsafe static DALVOVEX_Mesh GetMeshTarget(OpaqueRecord06* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (DALVOVEX_Mesh)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (DALVOVEX_Mesh)gcHandle.Target;
     }
 
     /// <summary>
@@ -480,8 +480,8 @@ internal partial class Module1
     internal unsafe static DALVOVEX_Mesh ReadMeshTarget(OpaqueRecord06* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (DALVOVEX_Mesh)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (DALVOVEX_Mesh)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -498,8 +498,8 @@ internal partial class Module1
     internal unsafe static void FreeSlicerHandle(OpaqueRecord23* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -508,8 +508,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord23* SetSlicerTarget(OpaqueRecord23* phandle, Dlg_slicer t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -517,8 +517,8 @@ internal partial class Module1
     internal unsafe static Dlg_slicer GetSlicerTarget(OpaqueRecord23* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_slicer)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_slicer)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -535,8 +535,8 @@ internal partial class Module1
     internal unsafe static void FreeTextHandle(OpaqueRecord25* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -545,8 +545,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord25* SetTextTarget(OpaqueRecord25* phandle, Dlg_text t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -554,8 +554,8 @@ internal partial class Module1
     internal unsafe static Dlg_text GetTextTarget(OpaqueRecord25* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_text)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_text)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -572,8 +572,8 @@ internal partial class Module1
     internal unsafe static void FreeSettings4Handle(OpaqueRecord20* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -582,8 +582,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord20* SetSettings4Target(OpaqueRecord20* phandle, Dlg_setting4 t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -591,8 +591,8 @@ internal partial class Module1
     internal unsafe static Dlg_setting4 GetSettings4Target(OpaqueRecord20* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_setting4)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_setting4)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -609,8 +609,8 @@ internal partial class Module1
     internal unsafe static void FreeObjInfoHandle(OpaqueRecord17* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -619,8 +619,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord17* SetObjInfoTarget(OpaqueRecord17* phandle, Dlg_objInfo t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -628,8 +628,8 @@ internal partial class Module1
     internal unsafe static Dlg_objInfo GetObjInfoTarget(OpaqueRecord17* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_objInfo)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_objInfo)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -646,8 +646,8 @@ internal partial class Module1
     internal unsafe static void FreeAdvMoveHandle(OpaqueRecord11* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -656,8 +656,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord11* SetAdvMoveTarget(OpaqueRecord11* phandle, Dlg_advMove t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -665,8 +665,8 @@ internal partial class Module1
     internal unsafe static Dlg_advMove GetAdvMoveTarget(OpaqueRecord11* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_advMove)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_advMove)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -683,8 +683,8 @@ internal partial class Module1
     internal unsafe static void FreeSlaHandle(OpaqueRecord09* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -693,8 +693,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord09* SetSlaTarget(OpaqueRecord09* phandle, Dlg_SLA t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -702,8 +702,8 @@ internal partial class Module1
     internal unsafe static Dlg_SLA GetSlaTarget(OpaqueRecord09* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_SLA)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_SLA)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -720,8 +720,8 @@ internal partial class Module1
     internal unsafe static void FreeMachineConfigHandle(OpaqueRecord15* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -730,8 +730,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord15* SetMachineConfigTarget(OpaqueRecord15* phandle, Dlg_machineConfig t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -739,8 +739,8 @@ internal partial class Module1
     internal unsafe static Dlg_machineConfig GetMachineConfigTarget(OpaqueRecord15* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Dlg_machineConfig)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Dlg_machineConfig)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -757,8 +757,8 @@ internal partial class Module1
     internal unsafe static void FreeMainForm4Handle(OpaqueRecord26* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -771,8 +771,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord26* SetMainForm4Target(OpaqueRecord26* phandle, Form1_DALVOVEX_Main4 t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -780,8 +780,8 @@ internal partial class Module1
     internal unsafe static Form1_DALVOVEX_Main4 GetMainForm4Target(OpaqueRecord26* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Form1_DALVOVEX_Main4)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Form1_DALVOVEX_Main4)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -798,8 +798,8 @@ internal partial class Module1
     internal unsafe static void FreeMainUpForm4Handle(OpaqueRecord27* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -812,8 +812,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord27* SetMainUpForm4Target(OpaqueRecord27* phandle, Form1_DALVOVEX_MainUp4 t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -821,8 +821,8 @@ internal partial class Module1
     internal unsafe static Form1_DALVOVEX_MainUp4 GetMainUpForm4Target(OpaqueRecord27* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Form1_DALVOVEX_MainUp4)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Form1_DALVOVEX_MainUp4)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -839,8 +839,8 @@ internal partial class Module1
     internal unsafe static void FreeFormLayout4Handle(OpaqueRecord49* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -849,8 +849,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord49* SetFormLayout4Target(OpaqueRecord49* phandle, Form1_Dlg_layout4 t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -858,8 +858,8 @@ internal partial class Module1
     internal unsafe static Form1_Dlg_layout4 GetFormLayout4Target(OpaqueRecord49* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Form1_Dlg_layout4)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Form1_Dlg_layout4)gcHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -876,8 +876,8 @@ internal partial class Module1
     internal unsafe static void FreeFormSize4Handle(OpaqueRecord57* phandle)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Free();
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Free();
         *(long*)phandle = 0L;
     }
 
@@ -886,8 +886,8 @@ internal partial class Module1
     internal unsafe static OpaqueRecord57* SetFormSize4Target(OpaqueRecord57* phandle, Form1_Dlg_size4 t)
     {
         IntPtr target = new IntPtr(*(long*)phandle);
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = t;
+        GCHandle gcHandle = (GCHandle)target;
+        gcHandle.Target = t;
         return phandle;
     }
 
@@ -895,8 +895,8 @@ internal partial class Module1
     internal unsafe static Form1_Dlg_size4 GetFormSize4Target(OpaqueRecord57* phandle)
     {
 		IntPtr target = new IntPtr(*(long*)phandle);
-		GCHandle gCHandle = (GCHandle)target;
-		return (Form1_Dlg_size4)gCHandle.Target;
+		GCHandle gcHandle = (GCHandle)target;
+		return (Form1_Dlg_size4)gcHandle.Target;
     }
 
     /// <summary>
