@@ -27,8 +27,7 @@ namespace LanlaZa.CAMair.API.PelviNix.Utils
                 foreach (var facet in facets)
                 {
                     // The stored normal is written as is, not recomputed from the vertices.
-                    var normal = facet.Normal;
-                    WriteDirection(file, normal);
+                    WriteDirection(file, facet.Normal);
                     WriteVertex(file, model.Vertices[facet.V0Idx]);
                     WriteVertex(file, model.Vertices[facet.V1Idx]);
                     WriteVertex(file, model.Vertices[facet.V2Idx]);
